@@ -1,0 +1,104 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class coli_dastdah_q3_2 : MonoBehaviour
+{
+    public string name_;
+    public GameObject line_;
+    
+    public GameObject soal3;
+
+    public GameObject animlkhal;
+    public GameObject animlasl;
+
+    public  static int  count_=0;
+    public AudioSource ok1;
+    public AudioSource afrinbeto;
+    public AudioSource deghat;
+    public GameObject efect_true;
+    public GameObject efect_gol;
+    public GameObject posation3;
+
+    public static int coli = 0;
+    private Vector2 oldPos;
+
+    public GameObject b1;
+    public GameObject b2;
+    public AudioSource soundsoal;
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.CompareTag(name_) && coli == 1 &&count_ <1)
+        {
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            
+
+            ok1.Play();
+            count_++;
+            animlasl.SetActive(true);
+            animlkhal.SetActive(false);
+        }else
+
+        if (other.CompareTag(name_) && coli == 1&&count_==1)
+        {
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            
+            Instantiate(efect_gol, posation3.transform.position, Quaternion.identity);
+            soundsoal.Stop();
+            Destroy(gameObject);
+            Destroy(line_);
+            ok1.Play();
+            afrinbeto.Play();
+            animlasl.SetActive(true);
+            animlkhal.SetActive(false);
+            count_++;
+         
+            Destroy(soal3, 1.1f);
+          
+
+            
+        }else
+
+
+        if (!other.CompareTag(name_) && coli == 1)
+        {
+            ok1.Stop();
+            afrinbeto.Stop();
+            if (!deghat.isPlaying)
+            {
+                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
+                deghat.Play();
+            }
+        }
+    }
+    IEnumerator dely()
+    {
+        yield return new WaitForSeconds(0.3f);
+        transform.position = oldPos;
+    }
+    private void OnMouseUp()
+    {
+        coli = 1;
+        b1.SetActive(true);
+        b2.SetActive(true);
+        StartCoroutine(dely());
+    }
+
+    private void OnMouseDown()
+    {
+
+        b1.SetActive(false);
+        b2.SetActive(false);
+        coli = 0;
+    }
+
+    void Start()
+    {
+        oldPos = transform.position;
+    }
+
+    void Update()
+    {
+     
+    }
+}

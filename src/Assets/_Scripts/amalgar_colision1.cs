@@ -1,0 +1,63 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using System.Xml.Serialization;
+
+public class amalgar_colision1 : MonoBehaviour {
+	public string name_;
+	public GameObject soal2,animlkhal,animlasl;
+	public static int count_;
+	public AudioSource ok1,afrinbeto,deghat;
+	public GameObject efect_true ,efect_gol,posation_4;
+	public static int coli;
+	Vector2 oldPos;
+							public GameObject b1,b2;
+	public AudioSource soundsoal;
+	private void OnTriggerEnter2D (Collider2D other) {
+		if (other.CompareTag (name_) && coli == 1 && count_ < 1) {
+			 Instantiate (efect_true, transform.position, Quaternion.identity);
+			Destroy (this.gameObject);
+			ok1.Play ();
+			count_++;
+			animlasl.SetActive (true);
+			animlkhal.SetActive (false);
+		} else if (other.CompareTag (name_) && coli == 1 && count_ == 1) {
+			 Instantiate (efect_true, transform.position, Quaternion.identity);		
+			Instantiate (efect_gol, posation_4.transform.position, Quaternion.identity);
+			soundsoal.Stop ();
+			ok1.Play ();
+			afrinbeto.Play ();
+			animlasl.SetActive (true);
+			animlkhal.SetActive (false);
+			count_++;
+			Destroy (soal2,1.1f);
+		} else if (!other.CompareTag (name_) &&  coli == 1) {
+			ok1.Stop ();
+			afrinbeto.Stop ();
+			if(!deghat.isPlaying){
+		 		PlayerPrefs.SetInt ("score", PlayerPrefs.GetInt ("score", 0) + 1); deghat.Play ();
+			}
+		}
+	}
+	IEnumerator dely (){
+		yield return new WaitForSeconds (0.3f);
+		transform.position = oldPos;
+	}
+	void OnMouseUp () {
+		coli = 1;
+		b1.SetActive (true);
+		b2.SetActive (true);
+		StartCoroutine (dely());
+	}
+	void OnMouseDown () {
+		b1.SetActive (false);		
+		b2.SetActive (false);		
+		coli = 0;
+	}
+	void Start () {
+		oldPos = transform.position;
+	}
+	void Update () {}
+}

@@ -1,0 +1,64 @@
+using System.Collections;
+using UnityEngine;
+
+public class colision_angor : MonoBehaviour
+{
+    public static int count_blotr;
+    public static int count_blotl;
+    public static int coli;
+    Vector2 oldPos;
+    public GameObject b1;
+    public GameObject b2;
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.CompareTag("sabadl"))
+        {
+            if (count_blotl < 2)
+            {
+                count_blotl = count_blotl + 1;
+                Destroy(gameObject);
+
+            }
+
+
+        }
+        else if (other.CompareTag("sabadr"))
+        {
+            if (count_blotr < 3)
+            {
+                count_blotr = count_blotr + 1;
+                Destroy(gameObject);
+            }
+
+        }
+    }
+    // Start is called before the first frame update
+    void Start()
+    {
+        oldPos = transform.position;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    private void OnMouseUp()
+    {
+        coli = 1;
+        b1.SetActive(true);
+        b2.SetActive(true);
+        StartCoroutine(dely());
+    }
+    private void OnMouseDown()
+    {
+        b1.SetActive(false);
+        b2.SetActive(false);
+        coli = 0;
+    }
+    IEnumerator dely()
+    {
+        yield return new WaitForSeconds(0.1f);
+        transform.position = oldPos;
+    }
+}

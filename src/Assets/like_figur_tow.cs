@@ -1,0 +1,55 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using DG.Tweening;
+public class like_figur_tow : MonoBehaviour {
+    public static string mytxt;
+    public static string mytxt_2;
+    public GameObject g2;
+    public GameObject g22;
+    public GameObject g33;
+    public GameObject soal3_1;
+    public GameObject soal3_2;
+    public string typic;
+    public string typic1;
+    string stat;
+    public AudioSource ok1;
+    public AudioSource del;
+    public AudioSource deghat;
+    public GameObject empty_;
+    public GameObject efect_true;
+    public GameObject efect_gol;
+    public GameObject position_;
+    void Update() {
+    }
+    private void OnMouseOver() {
+        g2.SetActive(true);
+        if (Input.GetMouseButtonUp(0)) {
+            mytxt = "";
+        }
+
+        if (mytxt == typic) {
+            GameObject c =
+            Instantiate(efect_true, transform.position,
+            Quaternion.identity);
+            g33.SetActive(false);
+            g22.SetActive(false);
+            Destroy(empty_);
+            soal3_1.SetActive(false);
+            soal3_2.SetActive(true);
+            deghat.Stop();
+            del.Stop();
+            ok1.Play();
+
+
+        } else if (Input.GetMouseButtonDown(0) && mytxt != typic) {
+            mytxt = typic1;
+        } else if (Input.GetMouseButtonUp(0) && mytxt != typic && !ok1.isPlaying && !deghat.isPlaying) {
+            PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
+            deghat.Play();
+        }
+
+    }
+
+
+}

@@ -1,0 +1,80 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using DG.Tweening;
+public class monky_select : MonoBehaviour {
+
+    public string name_;
+    public static int count;
+    public static int count_1;
+    public AudioSource pook;
+    public AudioSource deghat;
+    public AudioSource afrinbeto;
+    public GameObject soal6_1;
+    public GameObject soal6_2;
+    public GameObject soal6;
+    public GameObject kotoole;
+    public GameObject efect_true;
+    public GameObject efect_gol;
+    public GameObject position_;
+    public AudioSource soundsoal;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    private void OnMouseDown()
+    {
+        if (name_ == "true" && count == 0 && count_1 == 0)
+        {
+            GameObject c =
+            Instantiate(efect_true, transform.position,
+            Quaternion.identity);
+            deghat.Stop();
+            pook.Play();
+            count = 0;
+            count_1++;
+            Destroy(this.gameObject);
+            soal6_1.SetActive(false);
+            soal6_2.SetActive(true);
+        }
+        else if (name_ == "true" && count == 0 && count_1 == 1)
+        {
+            GameObject c =
+            Instantiate(efect_true, transform.position,
+            Quaternion.identity);
+            GameObject c_2 =
+                         Instantiate(efect_gol, position_.transform.position,
+                         Quaternion.identity);
+            soundsoal.Stop();
+            Destroy(this.gameObject);
+            deghat.Stop();
+            pook.Play();
+            afrinbeto.Play();
+            Destroy(soal6, 1f);
+            Destroy(kotoole, 1f);
+            Destroy(position_, 1f);
+
+        }
+
+        else if (name_ != "true")
+        {
+            afrinbeto.Stop();
+            if (!deghat.isPlaying)
+            {
+                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
+                deghat.Play();
+            }
+
+        }
+    }
+
+
+
+}

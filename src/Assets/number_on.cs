@@ -1,0 +1,79 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using DG.Tweening;
+
+public class number_on_ : MonoBehaviour {
+
+    public static string mytxt="";
+    public static string mytxt_2="";
+    public GameObject g2;
+    public GameObject g22;
+    public GameObject g33;
+    public GameObject soal1;
+    public GameObject soal2;
+    public string typic;
+    public string typic1;
+    string stat;
+    public AudioSource ok1;
+    public AudioSource yeak;
+    public AudioSource deghat;
+    public GameObject efect_true;
+    public GameObject efect_gol;
+    public GameObject numberasl;
+    public GameObject numberkhalee;
+    public string tartib;
+    public bool points_;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    private void OnMouseOver()
+    {
+        if (points_ == false)
+        {
+            mytxt = "";
+
+        }
+        g2.SetActive(true);
+        if (mytxt == typic && tartib=="2")
+        {
+            GameObject c =
+            Instantiate(efect_true, transform.position,
+            Quaternion.identity);
+            g33.SetActive(false);
+            g22.SetActive(false);
+            mytxt = "";
+            mytxt_2 = "";
+            numberasl.SetActive(true);
+            numberkhalee.SetActive(false);
+            GameObject c1 =
+                Instantiate(efect_true, transform.position,
+                Quaternion.identity);
+            GameObject c3 =
+                Instantiate(efect_gol, soal1.transform.position,
+                Quaternion.identity);
+            deghat.Stop();
+            yeak.Play();
+            ok1.Play();
+            Destroy(soal1, 1f);
+            soal2.SetActive(true);
+
+
+
+
+        }
+        else if (Input.GetMouseButtonDown(0) && mytxt != typic)
+        {
+            mytxt = typic1;
+        }
+
+    }
+}
