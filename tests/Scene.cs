@@ -1,0 +1,23 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test plays on a new install: one player, an empty scene, no PlayerPrefs, the statics as the game starts.
+public abstract class Scene
+{
+    protected readonly Player player = new Player(TextWriter.Null);
+
+    protected int Score { get { return PlayerPrefs.GetInt("score", 0); } }
+    protected bool Shown(string name) { var go = player[name]; return go != null && go.activeSelf; }
+    protected bool Gone(string name) { return player[name] == null; }
+
+    // The child drags NAME and lets it go on OTHER.
+    protected void Drop(string name, string other)
+    {
+        player.Down(name);
+        player.Up();
+        player.Hit(name, other);
+    }
+}
