@@ -25,3 +25,29 @@ public class DragAndDrop : Scene
         Assert.Equal(1, Score);
     }
 }
+
+public class DragAndDropRules : Scene
+{
+    [Fact]
+    public void Six_drops_swap_the_panels_and_a_drop_while_held_counts_nothing()
+    {
+        player.Add("adad", "number_colision1", "name_=box");
+        player["soal8_1"].SetActive(true);
+        for (int i = 0; i < 5; i++) Drop("adad", "box");
+        Assert.Equal(5, number_colision1.count_);
+        Assert.False(Shown("soal8_2"));
+
+        player.Down("adad");
+        player.Hit("adad", "box");
+        player.Hit("adad", "ghalat");
+        Assert.Equal(5, number_colision1.count_);
+        Assert.Equal(0, Score);
+        player.Up();
+
+        player.Hit("adad", "box");
+        Assert.True(Shown("soal8_2"));
+        Assert.False(Gone("soal8_1"));
+        player.Wait(1f);
+        Assert.True(Gone("soal8_1"));
+    }
+}

@@ -64,7 +64,7 @@ public class like_lev9_q3_1 : MonoBehaviour
                  p3.SetActive(true);
                  p4.SetActive(true);
                   empty.SetActive(true);
-                  empty.SetActive(false);
+                  empty3.SetActive(false);
                 
                 
              }

@@ -51,7 +51,7 @@ public class empty_static : MonoBehaviour
         like_figur2.mytxt_2 = "";
 
         like_figur3.mytxt = "";
-        like_figur2.mytxt_2 = "";
+        like_figur3.mytxt_2 = "";
 
         coli_tokhm_morgh.coli = 0;
         coli_tokhm_morgh.count_ = 0;

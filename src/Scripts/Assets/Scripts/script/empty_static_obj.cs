@@ -49,7 +49,7 @@ public class empty_static_obj : MonoBehaviour
         like_figur2.mytxt_2 = "";
 
         like_figur3.mytxt = "";
-        like_figur2.mytxt_2 = "";
+        like_figur3.mytxt_2 = "";
 
         coli_tokhm_morgh.coli = 0;
         coli_tokhm_morgh.count_ = 0;
