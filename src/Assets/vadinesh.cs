@@ -9,7 +9,7 @@ public class vadinesh : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        ObscuredPrefs.SetString("vadin", vadin);
+        ObscuredPrefs.SetString("load_lev", vadin);
     }
 
     // Update is called once per frame

@@ -93,7 +93,8 @@ public sealed class Player
 
     // A scene object NAME carrying the scripts CLASS (comma-separated), with a white Renderer, an Image and a
     // Collider2D. Fields take the values given; empty object and component fields are wired to the scene object of
-    // the field's name, or to a placeholder of that name (a placeholder GameObject starts hidden). tag=T tags it.
+    // the field's name, or to a placeholder of that name (a placeholder GameObject starts hidden). tag=T tags it,
+    // at=X,Y places it, fill=F sets its Image's fill.
     public GameObject Add(string name, string classes, params string[] fields)
     {
         var types = classes.Split(',').Select(c => game.GetType(c)).ToArray();
@@ -103,8 +104,14 @@ public sealed class Player
         string tag;
         if (given.TryGetValue("tag", out tag)) go.tag = tag;
         go.AddComponent<Renderer>();
-        go.AddComponent<Image>();
+        var image = go.AddComponent<Image>();
         go.AddComponent<Collider2D>();
+        if (given.TryGetValue("fill", out tag)) image.fillAmount = float.Parse(tag, CultureInfo.InvariantCulture);
+        if (given.TryGetValue("at", out tag))
+        {
+            var xy = tag.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+            go.transform.position = new Vector3(xy[0], xy[1], 0);
+        }
         foreach (var type in types)
         {
             var script = go.AddComponent(type);

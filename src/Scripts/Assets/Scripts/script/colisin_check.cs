@@ -85,7 +85,7 @@ public class colisin_check : MonoBehaviour
                 tbl = "2";
                 StartCoroutine(tabloo());
             }
-            else if (score > 30)
+            else if (score > 25)
             {
                 PlayerPrefs.SetString(levestar, "empty");
                 if (neyaz.isPlaying == false)
