@@ -92,9 +92,9 @@ public sealed class Player
     }
 
     // A scene object NAME carrying the scripts CLASS (comma-separated), with a white Renderer, an Image and a
-    // Collider2D. Fields take the values given; empty object and component fields are wired to the scene object of
-    // the field's name, or to a placeholder of that name (a placeholder GameObject starts hidden). tag=T tags it,
-    // at=X,Y places it, fill=F sets its Image's fill.
+    // Collider2D. Fields take the values given (CLASS.field=value for one script's field); empty object and component
+    // fields are wired to the scene object of the field's name, or to a placeholder of that name (a placeholder
+    // GameObject starts hidden). tag=T tags it, at=X,Y places it, fill=F sets its Image's fill.
     public GameObject Add(string name, string classes, params string[] fields)
     {
         var types = classes.Split(',').Select(c => game.GetType(c)).ToArray();
@@ -118,7 +118,8 @@ public sealed class Player
             foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => f.DeclaringType.Assembly == game))
             {
                 string value;
-                if (given.TryGetValue(f.Name, out value)) f.SetValue(script, Value(f.FieldType, f.Name, value));
+                if (given.TryGetValue(type.Name + "." + f.Name, out value) || given.TryGetValue(f.Name, out value))
+                    f.SetValue(script, Value(f.FieldType, f.Name, value));
                 else if (f.FieldType.IsArray && f.FieldType != typeof(string[]))
                 {
                     var a = Array.CreateInstance(f.FieldType.GetElementType(), Indexed(type, f));

@@ -6,7 +6,7 @@ public class soot_b : MonoBehaviour {
 	public GameObject shot_;
 	public GameObject tofang;
 	public AudioSource sedashot;
-	public Text tir_;
+	public Text txt_tir;
 
 	public void soot()
 	{
@@ -15,7 +15,7 @@ public class soot_b : MonoBehaviour {
 			Instantiate(shot_, tofang.transform.position, Quaternion.identity);
 			sedashot.Play();
 			tir++;
-			tir_.text = (PlayerPrefs.GetInt("shoot", 0) - tir).ToString();
+			txt_tir.text = (PlayerPrefs.GetInt("shoot", 0) - tir).ToString();
 		}
 	}
 }
