@@ -32,6 +32,9 @@ public static class obdanor
     public static void MarkBought(string product) { bought.Add(product); }
     public static void AddDiscount(string code, int uses, int percent) { discounts[code] = new[] { uses, percent }; }
 
+    // The code last sent by SMS to that phone (null when none is kept).
+    public static string SentTo(string phone) { string code; return sent.TryGetValue(phone, out code) ? code : null; }
+
     public static string Answer(string url)
     {
         int at = url.IndexOf(host, StringComparison.Ordinal);
