@@ -69,7 +69,7 @@ public sealed class Player
                     throw new ArgumentException("unknown command: " + line.Trim());
             }
         }
-        catch (ArgumentException e) { happened.Add(e.Message); }
+        catch (Exception e) when (e is ArgumentException || e is FormatException) { happened.Add(e.Message); }
         for (int i = 0; i < statics.Length; i++)
             if (!Equals(before[i], statics[i].GetValue(null)))
                 happened.Add(statics[i].DeclaringType.Name + "." + statics[i].Name + " = " + statics[i].GetValue(null));
@@ -100,6 +100,8 @@ public sealed class Player
         var types = classes.Split(',').Select(c => game.GetType(c)).ToArray();
         if (types.Any(t => t == null || !typeof(MonoBehaviour).IsAssignableFrom(t))) throw new ArgumentException("unknown class: " + classes);
         var given = fields.Select(f => f.Split('=', 2)).ToDictionary(f => f[0], f => f.Length > 1 ? f[1] : "");
+        var known = types.SelectMany(t => t.GetFields(BindingFlags.Instance | BindingFlags.Public).SelectMany(f => new[] { f.Name, t.Name + "." + f.Name })).Concat(new[] { "tag", "at", "fill" });
+        foreach (var key in given.Keys.Except(known)) throw new ArgumentException("no field " + key + " on " + classes);
         var go = new GameObject(name);
         string tag;
         if (given.TryGetValue("tag", out tag)) go.tag = tag;
