@@ -3,7 +3,6 @@ using Xunit;
 
 public class Colouring : Scene
 {
-    void Tap(string name) { player.Down(name); player.Up(); }
     Color Colour(string name) { return player[name].GetComponent<Renderer>().material.color; }
 
     [Fact]

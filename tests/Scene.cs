@@ -13,6 +13,8 @@ public abstract class Scene
     protected bool Shown(string name) { var go = player[name]; return go != null && go.activeSelf; }
     protected bool Gone(string name) { return player[name] == null; }
 
+    protected void Tap(string name) { player.Down(name); player.Up(); }
+
     // The child drags NAME and lets it go on OTHER.
     protected void Drop(string name, string other)
     {

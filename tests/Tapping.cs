@@ -2,8 +2,6 @@ using Xunit;
 
 public class Tapping : Scene
 {
-    void Tap(string name) { player.Down(name); player.Up(); }
-
     [Fact]
     public void Two_right_taps_on_each_panel_finish_and_a_wrong_tap_counts_once_while_the_warning_plays()
     {
