@@ -34,17 +34,13 @@ public class Connecting : Scene
         player["empty3"].SetActive(true);
         player["soal3_2"].SetActive(true);
 
-        player.Down("a");
-        player.Over("x");
-        player.Up();
+        Connect("a", "x");
         Assert.True(Shown("line1"));
         Assert.True(Shown("empty"));
         Assert.False(Shown("empty3"));
         Assert.False(Shown("soal3_3"));
 
-        player.Down("b");
-        player.Over("y");
-        player.Up();
+        Connect("b", "y");
         Assert.True(Shown("line2"));
         Assert.True(Gone("soal3_2"));
         Assert.True(Shown("soal3_3"));

@@ -2,8 +2,6 @@ using Xunit;
 
 public class LevelReset : Scene
 {
-    void Match(string from, string to) { player.Down(from); player.Over(to); player.Up(); }
-
     [Fact]
     public void A_level_start_zeroes_what_a_half_played_level_left()
     {
@@ -13,8 +11,8 @@ public class LevelReset : Scene
             player.Add("hamta" + i, "like_figur3", "typic=h" + i, "typic1=s" + i);
         }
         player["soal1"].SetActive(true);
-        Match("shekl1", "hamta1");
-        Match("shekl2", "hamta2");
+        Connect("shekl1", "hamta1");
+        Connect("shekl2", "hamta2");
         Assert.Equal("11", like_figur3.mytxt_2);
         coli_ashkal_10_1.count_ = 1;
         colision_shots.count_coli = 3;
@@ -29,7 +27,7 @@ public class LevelReset : Scene
         Assert.True(paresh_.zende);
 
         player.Wait(1f);
-        Match("shekl3", "hamta3");
+        Connect("shekl3", "hamta3");
         Assert.False(Gone("soal1"));
     }
 }

@@ -15,6 +15,9 @@ public abstract class Scene
 
     protected void Tap(string name) { player.Down(name); player.Up(); }
 
+    // The child presses on FROM, moves over TO and lets go there.
+    protected void Connect(string from, string to) { player.Down(from); player.Over(to); player.Up(); }
+
     // The child drags NAME and lets it go on OTHER.
     protected void Drop(string name, string other)
     {
