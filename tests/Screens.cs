@@ -219,6 +219,7 @@ public class MeteorGame : Scene
         Assert.False(Gone("Player"));
         player.Hit("shahab10", "Player");
         Assert.True(Gone("Player"));
+        Assert.Equal(0f, player["fillimg"].GetComponent<Image>().fillAmount, 3);
         Assert.Equal(0, colision_shahab.count_coli);
     }
 }

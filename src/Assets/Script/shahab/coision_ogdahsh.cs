@@ -59,7 +59,7 @@ public class coision_ogdahsh : MonoBehaviour {
 			}
 			else if(colision_shahab.count_coli > 9)
 			{
-				fillimg.fillAmount = 0.1f;
+				fillimg.fillAmount = 0;
 			}
 			
 			if(colision_shahab.count_coli >= 10)
