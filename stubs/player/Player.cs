@@ -63,9 +63,12 @@ public sealed class Player
                 case "hit/3": Hit(words[1], words[2]); break;
                 case "call/3": Call(words[1], words[2]); break;
                 case "focus/1": Focus(); break;
+                case "offline/1": Online(false); break;
+                case "online/1": Online(true); break;
                 case "wait/2": Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
                 default:
                     if (words[0] == "add" && words.Length >= 3) { Add(words[1], words[2], words.Skip(3).ToArray()); break; }
+                    if (words[0] == "type" && words.Length >= 2) { TypeIn(words[1], line.Trim().Substring(4).TrimStart().Substring(words[1].Length).Trim()); break; }
                     throw new ArgumentException("unknown command: " + line.Trim());
             }
         }
@@ -94,7 +97,8 @@ public sealed class Player
     // A scene object NAME carrying the scripts CLASS (comma-separated), with a white Renderer, an Image and a
     // Collider2D. Fields take the values given (CLASS.field=value for one script's field); empty object and component
     // fields are wired to the scene object of the field's name, or to a placeholder of that name (a placeholder
-    // GameObject starts hidden). tag=T tags it, at=X,Y places it, fill=F sets its Image's fill.
+    // GameObject starts hidden). A string field not given starts as "", as in a scene. tag=T tags it, at=X,Y places
+    // it, fill=F sets its Image's fill.
     public GameObject Add(string name, string classes, params string[] fields)
     {
         var types = classes.Split(',').Select(c => game.GetType(c)).ToArray();
@@ -129,6 +133,7 @@ public sealed class Player
                     f.SetValue(script, a);
                 }
                 else if (f.FieldType == typeof(GameObject) || placeheld.Contains(f.FieldType)) f.SetValue(script, Part(f.FieldType, f.Name));
+                else if (f.FieldType == typeof(string) || f.FieldType.GetMethod("op_Implicit", new[] { typeof(string) }) != null) f.SetValue(script, Value(f.FieldType, f.Name, ""));
             }
         }
         Engine.Frame();
@@ -224,4 +229,22 @@ public sealed class Player
     }
 
     public void Wait(float seconds) { Engine.Run(seconds); }
+
+    // The child types TEXT into the InputField or Text of NAME, replacing what was there ("" clears it).
+    public void TypeIn(string name, string text)
+    {
+        var go = Named(name);
+        var input = go.GetComponent<InputField>();
+        if (input != null) input.text = text;
+        else if (go.GetComponent<Text>() != null) go.GetComponent<Text>().text = text;
+        else throw new ArgumentException("no text field on " + name);
+        Engine.Frame();
+    }
+
+    // offline makes the internet unreachable, online reachable again.
+    public void Online(bool on)
+    {
+        Application.internetReachability = on ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+        Engine.Frame();
+    }
 }
