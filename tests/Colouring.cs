@@ -34,6 +34,20 @@ public class Colouring : Scene
     }
 
     [Fact]
+    public void A_puzzle_left_half_done_starts_afresh_when_played_again()
+    {
+        player.Add("on1", "color_g3", "type_=on");
+        Tap("on1");
+        player.Add("home", "exit_button");
+        player.Call("home", "exite_");
+
+        player.Add("on2", "color_g3", "type_=on");
+        Tap("on2");
+        Assert.Equal(Color.red, Colour("on2"));
+        Assert.Equal(0, Score);
+    }
+
+    [Fact]
     public void Picking_a_colour_paints_its_frames_and_a_frame_of_another_colour_is_a_mistake()
     {
         player.Add("rang_red", "colors_object_2", "type_1=colors", "type_2=red");

@@ -49,5 +49,10 @@ public class DragAndDropRules : Scene
         Assert.False(Gone("soal8_1"));
         player.Wait(1f);
         Assert.True(Gone("soal8_1"));
+
+        player.Add("tokhm", "Anim_colision", "name_=box");
+        player.Down("tokhm");
+        player.Hit("tokhm", "ghalat");
+        Assert.Equal(0, Score);
     }
 }

@@ -49,6 +49,22 @@ public class DragonFight : Scene
     }
 
     [Fact]
+    public void The_tank_rolls_forward_as_the_fight_begins_each_time_it_is_played()
+    {
+        for (int play = 0; play < 2; play++)
+        {
+            player.Add("toop", "panel_alkee", "at=0,0");
+            player.Add("zeer", "script_toop_zeer");
+            player.Hit("zeer", "zerdarya");
+            player.Wait(1f);
+            Assert.Equal(new Vector3(1.5f, 0, 0), player["toop"].transform.position);
+            Assert.True(Shown("ghools"));
+            player.Add("home", "exit_button");
+            player.Call("home", "exite_");
+        }
+    }
+
+    [Fact]
     public void A_jump_lifts_the_tank_and_brings_it_back()
     {
         player.Add("tank", "paresh_", "ertefa=2", "at=1,0");

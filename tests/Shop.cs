@@ -111,6 +111,9 @@ public class Shop : Scene
         player.Wait(0.1f);
         Assert.Equal("keharetesh", ObscuredPrefs.GetString("maretesh"));
         Assert.Contains("count0", obdanor.Answer("www.obdanor.ir/user/userdowoom/checktakhfif.php?takhfif=hame"));
+        player.Call("takh", "sendtakhfif");
+        player.Wait(0.1f);
+        Assert.Equal("کد تخفیف موجود نیست", Said("showtakhfif").text);
     }
 
     [Fact]

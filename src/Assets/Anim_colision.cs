@@ -51,7 +51,7 @@ public class Anim_colision : MonoBehaviour
                 afrinbeto.Play();
                 Destroy(soal8,1);
         }
-        else if (!other.CompareTag(name_))
+        else if (!other.CompareTag(name_) && coli == 1)
         {
                     if (!deghat.isPlaying)
                     {

@@ -55,7 +55,7 @@ public class regtakh : MonoBehaviour {
                          showtakhfif.text = "تخفیف" + how.ToString() + "درصدقیمت نهایی  " + tt.ToString() +"تومان" ;
                         showtakhfif.text = Fa.faConvert(showtakhfif.text);
                 }
-                else if (getvaludata(items[0], "codt") == "" && Convert.ToInt32(getvaludata(items[0], "count")) <= 0 && Convert.ToInt32(getvaludata(items[0], "how")) != 100)
+                else if (getvaludata(items[0], "codt") == "" || Convert.ToInt32(getvaludata(items[0], "count")) <= 0)
                 {
                     showtakhfif.text = "کد تخفیف موجود نیست";
                         showtakhfif.text = Fa.faConvert(showtakhfif.text);

@@ -12,6 +12,7 @@ public class script_toop_zeer : MonoBehaviour
 
     void Start()
     {
+        t = 0;
 
     }
 
