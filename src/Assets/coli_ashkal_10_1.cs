@@ -56,7 +56,7 @@ public class coli_ashkal_10_1 : MonoBehaviour
 
     IEnumerator dely()
     {
-        yield return new WaitForSeconds((0.1f));
+        yield return new WaitForSeconds(0.1f);
         transform.position = oldPos;
 
     }

@@ -65,7 +65,7 @@ public class coli_kolah_1_11 : MonoBehaviour
     }
     IEnumerator dely_dest()
     {
-        yield return new WaitForSeconds((1.1f));
+        yield return new WaitForSeconds(1.1f);
         GameObject eff1 = Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
           afrinbeto.Play();
          count_ = 0;
@@ -73,7 +73,7 @@ public class coli_kolah_1_11 : MonoBehaviour
     }
     IEnumerator dely()
     {
-        yield return new WaitForSeconds((0.3f));
+        yield return new WaitForSeconds(0.3f);
         transform.position = oldPos;
 
     }

@@ -59,7 +59,7 @@ public class coli_tokhm_morgh : MonoBehaviour
 
     IEnumerator dely()
     {
-        yield return new WaitForSeconds((0.1f));
+        yield return new WaitForSeconds(0.1f);
         transform.position = oldPos;
 
     }

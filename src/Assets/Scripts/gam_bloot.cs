@@ -56,8 +56,7 @@ public class gam_bloot : MonoBehaviour
             afrinbeto.Stop();
             if (!deghat.isPlaying)
             {
-                int x = PlayerPrefs.GetInt("score", 0);
-                PlayerPrefs.SetInt("score", x + 1);
+                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
                 deghat.Play();
             }
         }

@@ -86,8 +86,7 @@ public class like_figur_6 : MonoBehaviour
                     del.Stop();
                     if (!deghat.isPlaying)
                     {
-                        int x = PlayerPrefs.GetInt("score", 0);
-                        PlayerPrefs.SetInt("score", x + 1);
+                        PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
                         deghat.Play();
                     }
                 }

@@ -55,8 +55,7 @@ public class num_plus_colision : MonoBehaviour
             
             if (!deghat.isPlaying)
             {
-                int x = PlayerPrefs.GetInt("score", 0);
-                PlayerPrefs.SetInt("score", x + 1);
+                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
                 deghat.Play();
             }
             

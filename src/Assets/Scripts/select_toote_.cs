@@ -78,8 +78,7 @@ public class select_toote_ : MonoBehaviour
             if (!deghat.isPlaying)
             {
 
-                int x = PlayerPrefs.GetInt("score", 0);
-                PlayerPrefs.SetInt("score", x + 1);
+                PlayerPrefs.SetInt("score", PlayerPrefs.GetInt("score", 0) + 1);
                 deghat.Play();
             }
 
