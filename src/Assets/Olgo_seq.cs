@@ -54,7 +54,7 @@ public class Olgo_seq : MonoBehaviour
           
             if (type_1 == "kadr" && type_2 == Color_ && a!=c)
             {
-                GameObject abs= Instantiate(efect_true, transform.position, Quaternion.identity);
+                Instantiate(efect_true, transform.position, Quaternion.identity);
                 
                 ok1.Play();
                 deghat.Stop();
@@ -92,7 +92,7 @@ public class Olgo_seq : MonoBehaviour
 
         if (type_1 == "kadr" && count_2 == counts_kadr)
         {
-            GameObject a1=Instantiate(efect_gol, postion_.transform.position, Quaternion.identity);
+            Instantiate(efect_gol, postion_.transform.position, Quaternion.identity);
              count_2 = 0;
             Color_ = "";
             ok1.Stop();

@@ -54,7 +54,7 @@ public class Olgo_seq1 : MonoBehaviour
           
             if (type_1 == "kadr" && type_2 == Color_ && a!=c)
             {
-                GameObject abs= Instantiate(efect_true, transform.position, Quaternion.identity);
+                Instantiate(efect_true, transform.position, Quaternion.identity);
                 
                 ok1.Play();
                 deghat.Stop();
@@ -95,7 +95,7 @@ public class Olgo_seq1 : MonoBehaviour
 
         if (type_1 == "kadr" && count_2 == counts_kadr)
         {
-            GameObject a2 =Instantiate(efect_gol, postion_1.transform.position, Quaternion.identity);
+            Instantiate(efect_gol, postion_1.transform.position, Quaternion.identity);
             soundsoal.Stop();
              count_2 = 0;
             Color_ = null;

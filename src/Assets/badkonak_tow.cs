@@ -33,7 +33,6 @@ public class badkonak_tow : MonoBehaviour {
     {
         if (name_ == "tow" && count < 1 && count_1 == 0)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             pook.Play();
@@ -42,7 +41,6 @@ public class badkonak_tow : MonoBehaviour {
         }
         else if (name_ == "tow" && count == 1 && count_1 == 0)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             deghat.Stop();
@@ -56,11 +54,9 @@ public class badkonak_tow : MonoBehaviour {
         }
         else if (name_ == "tow" && count == 0 && count_1 == 1)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
-            GameObject c_2 =
-                         Instantiate(efect_gol, position_.transform.position,
+            Instantiate(efect_gol, position_.transform.position,
                          Quaternion.identity);
             soundsoal.Stop();
             Destroy(this.gameObject);

@@ -18,7 +18,7 @@ public class coli_ashkal_10_1 : MonoBehaviour
         if (other.CompareTag(name_) && coli == 1 && count_ < 1)
         {
             Destroy(this.gameObject);
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
 
             ok1.Play();
             count_++;
@@ -30,8 +30,8 @@ public class coli_ashkal_10_1 : MonoBehaviour
         else if (other.CompareTag(name_) && coli == 1 && count_ == 1)
         {
             count_ = 0;
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
-            GameObject eff1 = Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
 
             Destroy(this.gameObject);
 

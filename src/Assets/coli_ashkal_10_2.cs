@@ -22,7 +22,7 @@ public class coli_ashkal_10_2 : MonoBehaviour
         if (other.CompareTag(name_) && coli == 1 && count_ < 3)
         {
             Destroy(this.gameObject);
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
 
             ok1.Play();
             count_++;
@@ -35,8 +35,8 @@ public class coli_ashkal_10_2 : MonoBehaviour
         else if (other.CompareTag(name_) && coli == 1 && count_ == 3)
         {
             count_ = 0;
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
-            GameObject eff1 = Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
             soundsoal.Stop();
            
             Destroy(this.gameObject);

@@ -26,7 +26,7 @@ public class coli_kolah_1_11 : MonoBehaviour
                             sound_colors(colors_);
 
             Destroy(this.gameObject);
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
 
             ok1.Play();
             count_++;
@@ -38,7 +38,7 @@ public class coli_kolah_1_11 : MonoBehaviour
         else if (other.CompareTag(name_) && coli == 1 && count_ == 7)
         {
                     sound_colors(colors_);
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
 
             khalee.SetActive(false);
             
@@ -66,7 +66,7 @@ public class coli_kolah_1_11 : MonoBehaviour
     IEnumerator dely_dest()
     {
         yield return new WaitForSeconds(1.1f);
-        GameObject eff1 = Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
+        Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
           afrinbeto.Play();
          count_ = 0;
         Destroy(soal11, 1.3f);

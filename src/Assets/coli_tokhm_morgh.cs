@@ -23,7 +23,7 @@ public class coli_tokhm_morgh : MonoBehaviour
         if (other.CompareTag(name_) && coli == 1 && count_ < 5)
         {
             Destroy(this.gameObject);
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
 
             ok1.Play();
             count_++;
@@ -33,8 +33,8 @@ public class coli_tokhm_morgh : MonoBehaviour
         }
         else if (other.CompareTag(name_) && coli == 1 && count_ == 5)
         {
-            GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
-            GameObject eff1 = Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
 
             soundsoal.Stop();
             Destroy(this.gameObject);

@@ -79,7 +79,7 @@ public class like_figur : MonoBehaviour
 
         if (mytxt == typic)
         {
-               GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+               Instantiate(efect_true, transform.position, Quaternion.identity);
             g33.SetActive(false);
             g22.SetActive(false);
             empty_.SetActive(true);

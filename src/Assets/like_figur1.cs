@@ -81,7 +81,7 @@ public class like_figur1 : MonoBehaviour
 
         if (mytxt == typic)
         {
-               GameObject eff = Instantiate(efect_true, transform.position, Quaternion.identity);
+               Instantiate(efect_true, transform.position, Quaternion.identity);
             g33.SetActive(false);
             g22.SetActive(false);
             empty_.SetActive(true);
@@ -98,8 +98,8 @@ public class like_figur1 : MonoBehaviour
             if(mytxt_2=="111")  {
                             mytxt = "";
                             mytxt_2 = "";
-                                       GameObject eff1 = Instantiate(efect_true, transform.position, Quaternion.identity);
-                                       GameObject eff11 = Instantiate(efect_gol, soal1.transform.position, Quaternion.identity);
+                                       Instantiate(efect_true, transform.position, Quaternion.identity);
+                                       Instantiate(efect_gol, soal1.transform.position, Quaternion.identity);
 
                                         soundsoal.Stop();
                                         sound_soal1.Stop();

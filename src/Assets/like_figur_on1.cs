@@ -33,7 +33,6 @@ public class like_figur_on1 : MonoBehaviour {
     {
         if (name_ == "on" && count < 1 && count_1 == 0)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             pook.Play();
@@ -42,7 +41,6 @@ public class like_figur_on1 : MonoBehaviour {
         }
         else if (name_ == "on" && count == 1 && count_1 == 0)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             deghat.Stop();
@@ -56,7 +54,6 @@ public class like_figur_on1 : MonoBehaviour {
         }
         else if (name_ == "on" && count < 1 && count_1 == 1)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             Destroy(this.gameObject);
@@ -66,10 +63,9 @@ public class like_figur_on1 : MonoBehaviour {
         }
         else if (name_ == "on" && count == 1 && count_1 == 1)
         {
-            GameObject c = Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
             Quaternion.identity);
-            GameObject c_2 =
-                     Instantiate(efect_gol, position_.transform.position,
+            Instantiate(efect_gol, position_.transform.position,
                      Quaternion.identity);
             soundsoal.Stop();
             Destroy(this.gameObject);

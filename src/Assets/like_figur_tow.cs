@@ -29,7 +29,6 @@ public class like_figur_tow : MonoBehaviour {
         }
 
         if (mytxt == typic) {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             g33.SetActive(false);

@@ -29,10 +29,8 @@ public class like_figur_tow_1 : MonoBehaviour {
         }
 
         if (mytxt == typic) {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
-            GameObject c_2 =
             Instantiate(efect_gol, position_.transform.position,
             Quaternion.identity);
             soundsoal.Stop();

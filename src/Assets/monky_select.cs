@@ -33,7 +33,6 @@ public class monky_select : MonoBehaviour {
     {
         if (name_ == "true" && count == 0 && count_1 == 0)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             deghat.Stop();
@@ -46,11 +45,9 @@ public class monky_select : MonoBehaviour {
         }
         else if (name_ == "true" && count == 0 && count_1 == 1)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
-            GameObject c_2 =
-                         Instantiate(efect_gol, position_.transform.position,
+            Instantiate(efect_gol, position_.transform.position,
                          Quaternion.identity);
             soundsoal.Stop();
             Destroy(this.gameObject);

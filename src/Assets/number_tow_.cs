@@ -56,7 +56,6 @@ public class number_tow_ : MonoBehaviour {
         g2.SetActive(true);
         if (mytxt == typic && tartib == "4")
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             g33.SetActive(false);
@@ -65,11 +64,9 @@ public class number_tow_ : MonoBehaviour {
             mytxt_2 = "";
             numberasl.SetActive(true);
             numberkhalee.SetActive(false);
-            GameObject c1 =
-                Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
                 Quaternion.identity);
-            GameObject c3 =
-                Instantiate(efect_gol, soal1.transform.position,
+            Instantiate(efect_gol, soal1.transform.position,
                 Quaternion.identity);
             deghat.Stop();
             tow.Play();

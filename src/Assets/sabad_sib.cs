@@ -25,8 +25,7 @@ public class sabad_sib : MonoBehaviour {
         {
             if (other.CompareTag("bloot") && sl == 0 && sr < 1)
             {
-                GameObject c =
-                            Instantiate(efect_true, transform.position,
+                Instantiate(efect_true, transform.position,
                             Quaternion.identity);
                 ok1.Play();
                 sl++;
@@ -34,8 +33,7 @@ public class sabad_sib : MonoBehaviour {
             }
             else if (other.CompareTag("bloot") && sl == 1 && sr < 1)
             {
-                GameObject c =
-                            Instantiate(efect_true, transform.position,
+                Instantiate(efect_true, transform.position,
                             Quaternion.identity);
                 ok1.Play();
                 sl++;
@@ -43,8 +41,7 @@ public class sabad_sib : MonoBehaviour {
             }
             else if (other.CompareTag("bloot") && sl == 0 && sr == 1)
             {
-                GameObject c =
-                            Instantiate(efect_true, transform.position,
+                Instantiate(efect_true, transform.position,
                             Quaternion.identity);
                 ok1.Play();
                 sl++;
@@ -52,11 +49,9 @@ public class sabad_sib : MonoBehaviour {
             }
             else if (other.CompareTag("bloot") && sl == 1 && sr == 1)
             {
-                GameObject c =
-                            Instantiate(efect_true, transform.position,
+                Instantiate(efect_true, transform.position,
                             Quaternion.identity);
-                GameObject c_2 =
-                            Instantiate(efect_gol, position_.transform.position,
+                Instantiate(efect_gol, position_.transform.position,
                             Quaternion.identity);
                 soundsoal.Stop();
                 ok1.Play();
@@ -77,8 +72,7 @@ public class sabad_sib : MonoBehaviour {
             {
                 if (other.CompareTag("bloot") && sr == 0 && sl< 2)
                 {
-                    GameObject c =
-                                Instantiate(efect_true, transform.position,
+                    Instantiate(efect_true, transform.position,
                                 Quaternion.identity);
                     sr++;
                     ok1.Play();
@@ -97,11 +91,9 @@ public class sabad_sib : MonoBehaviour {
                     }
                     else if (other.CompareTag("bloot") && sr == 0 && sl == 2)
                     {
-                        GameObject c =
-                                    Instantiate(efect_true, transform.position,
+                        Instantiate(efect_true, transform.position,
                                     Quaternion.identity);
-                        GameObject c_2 =
-                                    Instantiate(efect_gol, position_.transform.position,
+                        Instantiate(efect_gol, position_.transform.position,
                                     Quaternion.identity);
                         soundsoal.Stop();
                         ok1.Play();

@@ -33,7 +33,6 @@ public class select_number : MonoBehaviour {
     {
         if (name_ == "true" && count == 0 && count_1 == 0)
         {
-            GameObject c =
             Instantiate(efect_true, transform.position,
             Quaternion.identity);
             deghat.Stop();
@@ -46,8 +45,7 @@ public class select_number : MonoBehaviour {
         }
         else if (name_ == "true" && count == 1 && count_1 == 0)
         {
-            GameObject c =
-             Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
              Quaternion.identity);
             deghat.Stop();
             ok1.Play();
@@ -58,11 +56,9 @@ public class select_number : MonoBehaviour {
         }
         else if (name_ == "true" && count == 2 && count_1 == 0)
         {
-            GameObject c =
-             Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
              Quaternion.identity);
-            GameObject c_2 =
-             Instantiate(efect_gol, position_.transform.position,
+            Instantiate(efect_gol, position_.transform.position,
              Quaternion.identity);
             deghat.Stop();
             ok1.Play();
@@ -75,8 +71,7 @@ public class select_number : MonoBehaviour {
         }
         else if (name_ == "true" && count == 0 && count_1 == 1)
         {
-            GameObject c =
-             Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
              Quaternion.identity);
             deghat.Stop();
             ok1.Play();
@@ -88,8 +83,7 @@ public class select_number : MonoBehaviour {
         }
         else if (name_ == "true" && count == 1 && count_1 == 1)
         {
-            GameObject c =
-             Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
              Quaternion.identity);
             deghat.Stop();
             ok1.Play();
@@ -100,11 +94,9 @@ public class select_number : MonoBehaviour {
         }
         else if (name_ == "true" && count == 2 && count_1 == 1)
         {
-            GameObject c =
-                Instantiate(efect_true, transform.position,
+            Instantiate(efect_true, transform.position,
                 Quaternion.identity);
-            GameObject c_2 =
-                Instantiate(efect_gol, position_.transform.position,
+            Instantiate(efect_gol, position_.transform.position,
                 Quaternion.identity);
             soundsoal.Stop();
             deghat.Stop();

@@ -60,7 +60,7 @@ public class colors_object_2 : MonoBehaviour
           
             if (type_1 == "kadr" && type_2 == Color_ && a!=c)
             {
-               GameObject abs= Instantiate(efect_true, transform.position, Quaternion.identity);
+               Instantiate(efect_true, transform.position, Quaternion.identity);
                 
                 ok1.Play();
                 deghat.Stop();
@@ -95,8 +95,8 @@ public class colors_object_2 : MonoBehaviour
 
         if (type_1 == "kadr" && count_1 == counts_kadr)
         {
-            GameObject abs= Instantiate(efect_true, transform.position, Quaternion.identity);
-            GameObject a1=Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
             soundsoal.Stop();
              count_1 = 0;
             Color_ = null;
@@ -112,7 +112,7 @@ public class colors_object_2 : MonoBehaviour
 
         if (type_1 == "olgo" && type_2 == "true" && a!= Color.green)
         {
-               GameObject abs= Instantiate(efect_true, transform.position, Quaternion.identity);
+               Instantiate(efect_true, transform.position, Quaternion.identity);
                 
                 ok1.Play();
                 deghat.Stop();
@@ -136,8 +136,8 @@ public class colors_object_2 : MonoBehaviour
 
         if (type_1 == "olgo" && count_1 == counts_kadr)
         {
-            GameObject abs= Instantiate(efect_true, transform.position, Quaternion.identity);
-            GameObject a1=Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
+            Instantiate(efect_true, transform.position, Quaternion.identity);
+            Instantiate(efect_gol, posation_4.transform.position, Quaternion.identity);
             soundsoal.Stop();
              count_1 = 0;
             Color_ = null;

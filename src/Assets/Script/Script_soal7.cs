@@ -46,7 +46,7 @@ public class Script_soal7 : MonoBehaviour
           }
         }
         else if(type_1 == "kadr" && type_2 == "true" && stat_ != "true" && color1 != Color.green){
-            GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
               sola7_1_2.SetActive(true);
             if(part_1.isPlaying){
                 part_1.Stop();
@@ -72,7 +72,7 @@ public class Script_soal7 : MonoBehaviour
             
         }
        if(type_1 == "apl" && type_2 == Color_ && stat_ == "true" && color1 != c){
-           GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
+           Instantiate(efect_true,transform.position,Quaternion.identity);
            ok1.Play();
            deghat.Stop();
            GetComponent<Renderer>().material.color = c;
@@ -94,7 +94,7 @@ public class Script_soal7 : MonoBehaviour
         }
        if(type_1 == "apl" &&count_7 == counts_kadr){
           Instantiate(efect_true,transform.position,Quaternion.identity);
-          GameObject efect = Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
+          Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
           soundsoal.Stop();
             stat_ = "false";
             count_7 = 0;
@@ -106,7 +106,7 @@ public class Script_soal7 : MonoBehaviour
            
         }
         else if(type_1 == "kadr1" && type_2 == "true" && stat_ != "true" && color1 != Color.green){
-              GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
+              Instantiate(efect_true,transform.position,Quaternion.identity);
             if(part_1.isPlaying){
                 part_1.Stop();
                 part_2.Play();
@@ -134,7 +134,7 @@ public class Script_soal7 : MonoBehaviour
             
         }
           if(type_1 == "khers" && type_2 == Color_ && stat_ == "true" && color1 != c){
-            GameObject efect =  Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
            ok1.Play();
            deghat.Stop();
            GetComponent<Renderer>().material.color = c;
@@ -156,7 +156,7 @@ public class Script_soal7 : MonoBehaviour
         }
        if(type_1 == "khers" && count_7 == counts_kadr){
            Instantiate(efect_true,transform.position,Quaternion.identity);
-            GameObject efect =  Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
+            Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
             count_7 = 0;
             Color_ = null;
             stat_ = "false";

@@ -30,7 +30,7 @@ public class color_g : MonoBehaviour
         Color color1 = GetComponent<Renderer>().material.color;
         if(color1 == Color.white && type_ == "boz" && boz < 1){
             GetComponent<Renderer>().material.color = Color.green;
-           GameObject fect1 = Instantiate(efect_true,transform.position,Quaternion.identity);
+           Instantiate(efect_true,transform.position,Quaternion.identity);
             boz++;
         }
         else if(color1 == Color.white && type_ == "boz" && boz == 1){
@@ -41,7 +41,7 @@ public class color_g : MonoBehaviour
             } 
         }
          if(color1 == Color.white && type_ == "cow" && cow < 1){
-             GameObject fect2 = Instantiate(efect_true,transform.position,Quaternion.identity);
+             Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             cow++;
         }
@@ -53,7 +53,7 @@ public class color_g : MonoBehaviour
             } 
         }
          if(color1 == Color.white && type_ == "gos" && gos < 2){
-             GameObject fect3 = Instantiate(efect_true,transform.position,Quaternion.identity);
+             Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             gos++;
         }

@@ -29,7 +29,7 @@ public class color_g1 : MonoBehaviour
         klick.Play();
         Color color1 = GetComponent<Renderer>().material.color;
         if(color1 == Color.white && type_ == "rob" && rob < 2){
-            GameObject fect2 = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             rob++;
         }
@@ -41,7 +41,7 @@ public class color_g1 : MonoBehaviour
             } 
         }
         if(color1 == Color.white && type_ == "ord" && ord < 3){
-               GameObject fect3 = Instantiate(efect_true,transform.position,Quaternion.identity);
+               Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             ord++;
         }
@@ -53,7 +53,7 @@ public class color_g1 : MonoBehaviour
             } 
         }
         else if(color1 == Color.white && type_ == "morgh" && morgh < 1){
-          GameObject fect3 = Instantiate(efect_true,transform.position,Quaternion.identity);
+          Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             morgh++;
         }

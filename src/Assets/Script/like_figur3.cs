@@ -74,7 +74,7 @@ public class like_figur3 : MonoBehaviour
                     mytxt = "";
                     mytxt_2 = "";
                     Instantiate(efect_true,transform.position,Quaternion.identity);
-            GameObject efect = Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
+            Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
                     soundsoal.Stop();
                     deghat.Stop();
                     del.Play();

@@ -31,7 +31,7 @@ public class color_g2 : MonoBehaviour
         klick.Play();
         Color color1 = GetComponent<Renderer>().material.color;
         if(color1 == Color.white && type_ == "tow" && tow < 2){
-            GameObject mata = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             tow++;
         }
@@ -41,7 +41,7 @@ public class color_g2 : MonoBehaviour
             deghat.Play();
         }
         if(color1 == Color.white && type_ == "tree" && tree < 3){
-            GameObject mata2 = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             tree++;
         }
@@ -51,7 +51,7 @@ public class color_g2 : MonoBehaviour
             deghat.Play();
         }
         if(color1 == Color.white && type_ == "forr" && forr < 4){
-          GameObject mata3 = Instantiate(efect_true,transform.position,Quaternion.identity);
+          Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             forr++;
         }
@@ -61,7 +61,7 @@ public class color_g2 : MonoBehaviour
             deghat.Play();
         }
         if(color1 == Color.white && type_ == "fiv" && fiv < 5){
-            GameObject mata4 = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.green;
             fiv++;
         }
@@ -109,7 +109,7 @@ public class color_g2 : MonoBehaviour
         forr = 0;
         fiv = 0;
         Instantiate(efect_true,transform.position,Quaternion.identity);
-        GameObject efect =  Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
+        Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
         stat1 = "ok";
         ok.Play();
       Destroy(soal2);

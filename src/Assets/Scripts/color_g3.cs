@@ -31,7 +31,7 @@ public class color_g3 : MonoBehaviour
         klick.Play();
         Color color1 = GetComponent<Renderer>().material.color;
         if(color1 == Color.white && type_ == "tow" && tow < 2){
-            GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.red;
             tow++;
         }
@@ -43,7 +43,7 @@ public class color_g3 : MonoBehaviour
             deghat.Play();
         }
         if(color1 == Color.white && type_ == "on" && on < 1){
-            GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.red;
             on++;
         }
@@ -53,7 +53,7 @@ public class color_g3 : MonoBehaviour
             deghat.Play();
         }
         if(color1 == Color.white && type_ == "forr" && forr < 4){
-           GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
+           Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.red;
             forr++;
         }
@@ -63,7 +63,7 @@ public class color_g3 : MonoBehaviour
             deghat.Play();
         }
         if(color1 == Color.white && type_ == "fiv" && fiv < 5){
-            GameObject effect = Instantiate(efect_true,transform.position,Quaternion.identity);
+            Instantiate(efect_true,transform.position,Quaternion.identity);
             GetComponent<Renderer>().material.color = Color.red;
             fiv++;
         }
@@ -110,8 +110,8 @@ public class color_g3 : MonoBehaviour
         on = 0;
         forr = 0;
         fiv = 0;
-        GameObject efect = Instantiate(efect_true,transform.position,Quaternion.identity);
-        GameObject efect2 = Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
+        Instantiate(efect_true,transform.position,Quaternion.identity);
+        Instantiate(efect_gol,posation_4.transform.position,Quaternion.identity);
         soundsoal.Stop();
         stat1 = "ok";
         ok.Play();
