@@ -48,6 +48,23 @@ public class Colouring : Scene
     }
 
     [Fact]
+    public void A_tap_after_the_count_is_done_changes_nothing()
+    {
+        foreach (var kind in new[] { "six", "seven", "tow" })
+            for (int i = 0; i <= 7; i++) player.Add(kind + i, "count_n", "type_=" + kind);
+        for (int i = 0; i < 6; i++) Tap("six" + i);
+        for (int i = 0; i < 7; i++) Tap("seven" + i);
+        Tap("tow0");
+        Tap("tow1");
+        Assert.Equal(1, Made("efect_gol"));
+
+        Tap("tow1");
+        Tap("six7");
+        Assert.Equal(1, Made("efect_gol"));
+        Assert.Equal(0, Score);
+    }
+
+    [Fact]
     public void Picking_a_colour_paints_its_frames_and_a_frame_of_another_colour_is_a_mistake()
     {
         player.Add("rang_red", "colors_object_2", "type_1=colors", "type_2=red");

@@ -25,6 +25,19 @@ public class Connecting : Scene
     }
 
     [Fact]
+    public void Holding_still_over_the_match_celebrates_once()
+    {
+        player.Add("a", "like_figur_tow_1", "typic=a", "typic1=b");
+        player.Add("b", "like_figur_tow_1", "typic=b", "typic1=a");
+        player.Down("a");
+        player.Over("b");
+        player.Over("b");
+        player.Up();
+        Assert.Equal(1, Made("efect_gol"));
+        Assert.Equal(0, Score);
+    }
+
+    [Fact]
     public void Two_matches_finish_the_multi_match_and_the_first_hides_empty3()
     {
         player.Add("a", "like_lev9_q3_1", "typic=a", "typic1=x", "tartib=1");

@@ -55,4 +55,14 @@ public class DragAndDropRules : Scene
         player.Hit("tokhm", "ghalat");
         Assert.Equal(0, Score);
     }
+
+    [Fact]
+    public void A_right_drop_after_the_last_one_does_not_finish_the_question_again()
+    {
+        player.Add("sib", "num_plus_colision1", "name_=sabad");
+        for (int i = 0; i < 4; i++) Drop("sib", "sabad");
+        Assert.Equal(1, Made("efect_gol"));
+        player.Wait(1.1f);
+        Assert.True(Gone("soal5"));
+    }
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +13,7 @@ public abstract class Scene
     protected int Score { get { return PlayerPrefs.GetInt("score", 0); } }
     protected bool Shown(string name) { var go = player[name]; return go != null && go.activeSelf; }
     protected bool Gone(string name) { return player[name] == null; }
+    protected int Made(string name) { return Engine.objects.Count(o => o.name == name + "(Clone)"); }
 
     protected void Tap(string name) { player.Down(name); player.Up(); }
 

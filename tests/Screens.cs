@@ -153,6 +153,12 @@ public class MenuAnimations : Scene
         Assert.Equal(0.5f, fill.fillAmount, 2);
         player.Wait(2f);
         Assert.Equal(1f, fill.fillAmount, 2);
+        player["bar"].SetActive(false);
+        player.Wait(0.1f);
+        Assert.Equal(0f, fill.fillAmount);
+        player["bar"].SetActive(true);
+        player.Wait(0.6f);
+        Assert.Equal(0.25f, fill.fillAmount, 2);
 
         player.Add("maghsad", "del_angosht");
         player["maghsad"].transform.position = new Vector3(4, 0, 0);

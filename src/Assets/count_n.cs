@@ -7,7 +7,7 @@ public class count_n : MonoBehaviour
     public static int seven;
 
     public static int tow;
-    string stat1 = "";
+    static string stat1 = "";
     public GameObject soal3;
 
     public AudioSource klick;
@@ -24,7 +24,7 @@ public class count_n : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-
+        stat1 = "";
     }
 
     // Update is called once per frame
@@ -159,7 +159,7 @@ public class count_n : MonoBehaviour
 
 
         }
-        if (six == 6 && seven == 7 && tow == 2)
+        if (six == 6 && seven == 7 && tow == 2 && stat1 != "ok")
         {
 
             Instantiate(efect_true, transform.position, Quaternion.identity);

@@ -41,6 +41,7 @@ public class like_figur_tow_1 : MonoBehaviour {
             deghat.Stop();
             del.Play();
             ok1.Play();
+            mytxt = "";
         } else if (Input.GetMouseButtonDown(0) && mytxt != typic) {
             mytxt = typic1;
         } else if (Input.GetMouseButtonUp(0) && mytxt != typic) {

@@ -44,6 +44,7 @@ public class num_plus_colision1 : MonoBehaviour
             afrinbeto.Play();
             animlasl.SetActive(true);
             animlkhal.SetActive(false);
+            count_ = 0;
             Destroy(soal5,1.1f);
 
         }

@@ -41,6 +41,7 @@ public class box_colision : MonoBehaviour {
 			afrinbeto.Play ();
 			animlasl.SetActive (true);
 			animlkhal.SetActive (false);
+			count_ = 0;
 			Destroy (soal5,1f);
 		} else if (!other.CompareTag (name_) &&  coli == 1) {
 			afrin.Stop ();

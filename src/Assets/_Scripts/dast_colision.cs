@@ -41,6 +41,7 @@ public class dast_colision : MonoBehaviour {
 			afrinbeto.Play ();
 			animlasl.SetActive (true);
 			animlkhal.SetActive (false);
+			count_ = 0;
 			Destroy (soal4,1f);
 		} else if (!other.CompareTag (name_) &&  coli == 1) {
 			afrinbeto.Stop ();

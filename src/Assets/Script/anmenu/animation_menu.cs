@@ -20,7 +20,7 @@ public class animation_menu : MonoBehaviour {
 
 	void OnDisable()
 	{
-		if(gameObject.activeInHierarchy)
+		if(!gameObject.activeInHierarchy)
 		{
 			fillimg.fillAmount = 0;
 		}
